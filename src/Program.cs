@@ -19,6 +19,10 @@ namespace OutlookChecker
                 {
                     Console.WriteLine(GetOutlookVersion());
                 }
+                else
+                {
+                    Console.WriteLine("Illegal call. Must be \"OutlookChecker\" to check if Outlook is instaled or \"OutlookChecker -version\" to get the Outlook version");
+                }
             }
             else
             {

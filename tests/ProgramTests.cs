@@ -30,9 +30,10 @@ namespace OutlookChecker.Tests
         }
 
         [Fact]
-        public void TwoArgumentsPrintUsage()
+        public void OtherArgumentsPrintUsage()
         {
             Assert.StartsWith("Illegal call.", Run("a", "b"));
+            Assert.StartsWith("Illegal call.", Run("a"));
         }
     }
 }
