@@ -5,6 +5,8 @@ namespace OutlookChecker
 {
     internal class Program
     {
+        private const string Usage = "Illegal call. Must be \"OutlookChecker\" to check if Outlook is instaled or \"OutlookChecker -version\" to get the Outlook version";
+
         private static void Main(string[] args)
         {
             if (args == null || !args.Any())
@@ -21,12 +23,12 @@ namespace OutlookChecker
                 }
                 else
                 {
-                    Console.WriteLine("Illegal call. Must be \"OutlookChecker\" to check if Outlook is instaled or \"OutlookChecker -version\" to get the Outlook version");
+                    Console.WriteLine(Usage);
                 }
             }
             else
             {
-                Console.WriteLine("Illegal call. Must be \"OutlookChecker\" to check if Outlook is instaled or \"OutlookChecker -version\" to get the Outlook version");
+                Console.WriteLine(Usage);
             }
         }
 
